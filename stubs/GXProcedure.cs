@@ -1,0 +1,52 @@
+// Stand-in for the GeneXus runtime's base classes of generated objects: procedures
+// (GeneXus.Procedure), business components (GeneXus.Http, GeneXus.Utils) and the namespaces the
+// generated files import.
+using GeneXus.Application;
+
+namespace GeneXus.Procedure
+{
+   public abstract class GXProcedure
+   {
+      protected IGxContext context;
+      protected bool IsMain;
+
+      public abstract void initialize( );
+
+      // A main object owns its context, so leaving it releases the connections.
+      protected void exitApplication( )
+      {
+         if ( IsMain ) context.CloseConnections();
+      }
+   }
+}
+
+namespace GeneXus.Http
+{
+   public abstract class GXHttpHandler
+   {
+      protected IGxContext context;
+
+      public abstract void initialize( );
+   }
+}
+
+namespace GeneXus.Utils
+{
+   public interface IGxSilentTrn
+   {
+      void Save( );
+      void Delete( );
+      bool Success( );
+      IGxCollection GetMessages( );
+   }
+
+   public class SdtMessages_Message
+   {
+      public string gxTpr_Description { get; set; }
+   }
+}
+
+namespace GeneXus.Common { }
+namespace GeneXus.Support { }
+namespace GeneXus.Data.NTier.ADO { }
+namespace GeneXus.Data.NTier.ADODB { }
