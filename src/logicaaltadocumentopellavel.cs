@@ -894,7 +894,7 @@ namespace GeneXus.Programs {
           def= new CursorDef[] {
               new CursorDef("P007L2", "SELECT EmpresaId, EmpresaRUC, EmpresaRazonSocial, EmpresaNomComercial, EmpresaGiro, EmpresaCorreo FROM Empresa WHERE EmpresaId = 1 ORDER BY EmpresaId , EmpresaRUC ",true, GxErrorMask.GX_NOMASK, false, this,prmP007L2,100, GxCacheFrequency.OFF ,false,false )
              ,new CursorDef("P007L3", "SELECT SucursalCodDgiSuc, SucursalDireccion, SucursalCiudad, SucursalDepartamento, SucursalTelefono, EmpresaId, SucursalId FROM Sucursal WHERE SucursalCodDgiSuc = :AV17FacturaElectronica__Feemicdgdgisucur ORDER BY SucursalCodDgiSuc ",true, GxErrorMask.GX_NOMASK, false, this,prmP007L3,100, GxCacheFrequency.OFF ,false,false )
-             ,new CursorDef("P007L4", "SELECT FEFacturaIdUnico, FECabId, EmpresaId, FEFechaAlta FROM FACabecera WHERE (FEFacturaIdUnico = ( :AV17FaEle__Fefacturaidunico)) AND (FEFacturaIdUnico <> 'INTERNO') ORDER BY FEFacturaIdUnico DESC ",true, GxErrorMask.GX_NOMASK, false, this,prmP007L4,1, GxCacheFrequency.OFF ,false,true )
+             ,new CursorDef("P007L4", "SELECT FEFacturaIdUnico, FECabId, EmpresaId, FEFechaAlta FROM FEFactura WHERE (FEFacturaIdUnico = ( :AV17FaEle__Fefacturaidunico)) AND (FEFacturaIdUnico <> 'INTERNO') ORDER BY FEFacturaIdUnico DESC ",true, GxErrorMask.GX_NOMASK, false, this,prmP007L4,1, GxCacheFrequency.OFF ,false,true )
           };
        }
     }

@@ -44,6 +44,15 @@ namespace GeneXus.Utils
    {
       public string gxTpr_Description { get; set; }
    }
+
+   // The messages of a business component, from 1.
+   public class msglist : GxSimpleCollection
+   {
+      public void addItem( string description )
+      {
+         Add(new SdtMessages_Message { gxTpr_Description = description }, 0);
+      }
+   }
 }
 
 namespace GeneXus.Common { }
