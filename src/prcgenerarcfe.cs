@@ -32,45 +32,38 @@ namespace GeneXus.Programs {
          executePrivate();
       }
 
-      /// <summary>
-      /// Builds the invoice's CFE and signs it with the certificate that is valid on its issue date.
-      /// Without a usable certificate the reason is stored in FEError and the invoice stays unsigned.
-      /// </summary>
+      // Without a usable certificate the reason is stored in FEError and the invoice stays unsigned.
       void executePrivate( )
       {
-         AV11FacturaElectronica.Load(AV8EmpresaId, AV9FEFechaAlta, AV10FECabId);
-         new getkeyinfo(context ).execute(  AV8EmpresaId, AV11FacturaElectronica.gxTpr_Feiddocfchemis, out  AV12XMLKeyInfo, out  AV13errorMsg, out  AV14error) ;
+         AV11Factura.Load(AV8EmpresaId, AV9FEFechaAlta, AV10FECabId);
+         new getkeyinfo(context ).execute(  AV8EmpresaId, AV11Factura.gxTpr_Feiddocfchemis, out  AV12XMLKeyInfo, out  AV13errorMsg, out  AV14error) ;
          if ( AV14error )
          {
-            AV11FacturaElectronica.gxTpr_Feerror = AV13errorMsg;
+            AV11Factura.gxTpr_Feerror = AV13errorMsg;
          }
          else
          {
             try
             {
-               new getcertificadoempresa(context ).execute(  AV8EmpresaId, AV11FacturaElectronica.gxTpr_Feiddocfchemis, 0, out  AV15CertificadoThumbPrint) ;
+               new getcertificadoempresa(context ).execute(  AV8EmpresaId, AV11Factura.gxTpr_Feiddocfchemis, 0, out  AV15CertificadoThumbPrint) ;
                new getcertificado(context ).execute(  AV15CertificadoThumbPrint, out  AV16certificado) ;
-               /* Execute user subroutine: 'FIRMAR' */
                S111 ();
             }
             catch ( Exception e )
             {
-               AV11FacturaElectronica.gxTpr_Feerror = e.Message;
+               AV11Factura.gxTpr_Feerror = e.Message;
             }
          }
-         AV11FacturaElectronica.Save();
+         AV11Factura.Save();
          context.CommitDataStores("prcgenerarcfe");
          cleanup();
       }
 
-      /// <summary>
-      /// 'FIRMAR': an enveloped signature over the whole CFE, whose KeyInfo is getkeyinfo's.
-      /// </summary>
+      // 'FIRMAR': an enveloped signature over the whole CFE, whose KeyInfo is getkeyinfo's.
       protected void S111( )
       {
          AV18TmstFirma = DateTimeUtil.Now( context);
          XmlDocument doc = new XmlDocument();
-         doc.PreserveWhitespace = true;
          doc.LoadXml(CFE());
          SignedXml signedXml = new SignedXml(doc);
          signedXml.SigningKey = ((X509Certificate2)AV16certificado).GetRSAPrivateKey();
@@ -78,122 +71,95 @@ namespace GeneXus.Programs {
          reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
          signedXml.AddReference(reference);
          KeyInfoX509Data x509Data = new KeyInfoX509Data(Convert.FromBase64String(AV12XMLKeyInfo.gxTpr_X509certificate));
-         x509Data.AddSubjectName(AV12XMLKeyInfo.gxTpr_X509subjectname);
          x509Data.AddIssuerSerial(AV12XMLKeyInfo.gxTpr_X509issuername, AV12XMLKeyInfo.gxTpr_X509serialnumber);
          signedXml.KeyInfo = new KeyInfo();
          signedXml.KeyInfo.AddClause(x509Data);
          signedXml.ComputeSignature();
          doc.DocumentElement.AppendChild(doc.ImportNode(signedXml.GetXml(), true));
-         AV11FacturaElectronica.gxTpr_Fexmlfirmadosinsobre = doc.OuterXml;
-         AV11FacturaElectronica.gxTpr_Fecertificadothumbprint = AV15CertificadoThumbPrint;
-         AV11FacturaElectronica.gxTpr_Fecabtmstfirma = AV18TmstFirma;
-         AV11FacturaElectronica.gxTpr_Fehash = Convert.ToBase64String(reference.DigestValue);
-         AV11FacturaElectronica.gxTv_SdtFacturaElectronica_Feerror_SetNull();
+         AV11Factura.gxTpr_Fexmlfirmadosinsobre = doc.OuterXml;
+         AV11Factura.gxTpr_Fecertificadothumbprint = AV15CertificadoThumbPrint;
+         AV11Factura.gxTpr_Fecabtmstfirma = AV18TmstFirma;
+         AV11Factura.gxTpr_Fehash = Convert.ToBase64String(reference.DigestValue);
+         AV11Factura.gxTv_SdtFacturaElectronica_Feerror_SetNull();
       }
 
-      /// <summary>
-      /// The CFE in DGI's element names; an empty or zero value leaves its element out.
-      /// </summary>
+      // The CFE in DGI's element names; an empty or zero value leaves its element out.
       protected string CFE( )
       {
-         SdtFacturaElectronica f = AV11FacturaElectronica;
+         SdtFacturaElectronica f = AV11Factura;
          StringBuilder xml = new StringBuilder();
-         AV17XMLWriter = XmlWriter.Create(xml, new XmlWriterSettings { OmitXmlDeclaration = true });
-         AV17XMLWriter.WriteStartElement("CFE", "http://cfe.dgi.gub.uy");
-         AV17XMLWriter.WriteAttributeString("version", "1.0");
-         AV17XMLWriter.WriteStartElement(( f.gxTpr_Feiddoctipocfe < 111 ) ? "eTck" : "eFact");
-         AV17XMLWriter.WriteElementString("TmstFirma", AV18TmstFirma.ToString("yyyy-MM-ddTHH:mm:sszzz", CultureInfo.InvariantCulture));
-         AV17XMLWriter.WriteStartElement("Encabezado");
-         AV17XMLWriter.WriteStartElement("IdDoc");
-         WriteElement("TipoCFE", f.gxTpr_Feiddoctipocfe);
-         WriteElement("FchEmis", Fecha(f.gxTpr_Feiddocfchemis));
-         WriteElement("FmaPago", f.gxTpr_Feiddocfmapago);
-         WriteElement("FchVenc", Fecha(f.gxTpr_Feiddocfchvenc));
-         AV17XMLWriter.WriteEndElement();
-         AV17XMLWriter.WriteStartElement("Emisor");
-         WriteElement("RUCEmisor", f.gxTpr_Feemirucemisor);
-         WriteElement("RznSoc", f.gxTpr_Feemirznsoc);
-         WriteElement("NomComercial", f.gxTpr_Feeminomcomercial);
-         WriteElement("GiroEmis", f.gxTpr_Feemigiroemis);
+         AV17Xml = XmlWriter.Create(xml, new XmlWriterSettings { OmitXmlDeclaration = true });
+         AV17Xml.WriteStartElement("CFE", "http://cfe.dgi.gub.uy");
+         AV17Xml.WriteAttributeString("version", "1.0");
+         AV17Xml.WriteStartElement(( f.gxTpr_Feiddoctipocfe < 111 ) ? "eTck" : "eFact");
+         AV17Xml.WriteElementString("TmstFirma", AV18TmstFirma.ToString("yyyy-MM-ddTHH:mm:sszzz", CultureInfo.InvariantCulture));
+         AV17Xml.WriteStartElement("Encabezado");
+         AV17Xml.WriteStartElement("IdDoc");
+         WriteElements("TipoCFE", f.gxTpr_Feiddoctipocfe, "FchEmis", f.gxTpr_Feiddocfchemis, "FmaPago", f.gxTpr_Feiddocfmapago,
+                       "FchVenc", f.gxTpr_Feiddocfchvenc);
+         AV17Xml.WriteEndElement();
+         AV17Xml.WriteStartElement("Emisor");
+         WriteElements("RUCEmisor", f.gxTpr_Feemirucemisor, "RznSoc", f.gxTpr_Feemirznsoc, "NomComercial", f.gxTpr_Feeminomcomercial,
+                       "GiroEmis", f.gxTpr_Feemigiroemis);
          for ( int i = 1 ; i <= f.gxTpr_Emitelefonos.Count ; i++ )
          {
-            WriteElement("Telefono", ((SdtFacturaElectronica_EmiTelefonos)f.gxTpr_Emitelefonos.Item(i)).gxTpr_Feemitelefono);
+            WriteElements("Telefono", ((SdtFacturaElectronica_EmiTelefonos)f.gxTpr_Emitelefonos.Item(i)).gxTpr_Feemitelefono);
          }
-         WriteElement("CorreoEmisor", f.gxTpr_Feemicorreoemisor);
-         WriteElement("CdgDGISucur", f.gxTpr_Feemicdgdgisucur);
-         WriteElement("DomFiscal", f.gxTpr_Feemidomfiscal);
-         WriteElement("Ciudad", f.gxTpr_Feemiciudad);
-         WriteElement("Departamento", f.gxTpr_Feemidepartamento);
-         AV17XMLWriter.WriteEndElement();
-         AV17XMLWriter.WriteStartElement("Receptor");
-         WriteElement("TipoDocRecep", f.gxTpr_Ferectipodocrecep);
-         WriteElement("CodPaisRecep", f.gxTpr_Fereccodpaisrecep);
-         WriteElement("DocRecep", f.gxTpr_Ferecdocrecep);
-         WriteElement("RznSocRecep", f.gxTpr_Ferecrznsocrecep);
-         WriteElement("DirRecep", f.gxTpr_Ferecdirrecep);
-         WriteElement("CiudadRecep", f.gxTpr_Ferecciudadrecep);
-         WriteElement("DeptoRecep", f.gxTpr_Ferecdeptorecep);
-         AV17XMLWriter.WriteEndElement();
-         AV17XMLWriter.WriteStartElement("Totales");
-         WriteElement("TpoMoneda", f.gxTpr_Fetottpomoneda);
-         WriteElement("MntNoGrv", f.gxTpr_Fetotmntnogrv);
-         WriteElement("MntNetoIVATasaBasica", f.gxTpr_Fetotmntnetoivatasabasica);
-         WriteElement("IVATasaBasica", f.gxTpr_Fetotivatasabasica);
-         WriteElement("MntIVATasaBasica", f.gxTpr_Fetotmntivatasabasica);
-         WriteElement("MntTotal", f.gxTpr_Fetotmnttotal);
-         WriteElement("CantLinDet", f.gxTpr_Fetotcantlindet);
-         WriteElement("MntPagar", f.gxTpr_Fetotmntpagar);
-         AV17XMLWriter.WriteEndElement();
-         AV17XMLWriter.WriteEndElement();
-         AV17XMLWriter.WriteStartElement("Detalle");
+         WriteElements("CorreoEmisor", f.gxTpr_Feemicorreoemisor, "CdgDGISucur", f.gxTpr_Feemicdgdgisucur, "DomFiscal", f.gxTpr_Feemidomfiscal,
+                       "Ciudad", f.gxTpr_Feemiciudad, "Departamento", f.gxTpr_Feemidepartamento);
+         AV17Xml.WriteEndElement();
+         AV17Xml.WriteStartElement("Receptor");
+         WriteElements("TipoDocRecep", f.gxTpr_Ferectipodocrecep, "CodPaisRecep", f.gxTpr_Fereccodpaisrecep, "DocRecep", f.gxTpr_Ferecdocrecep,
+                       "RznSocRecep", f.gxTpr_Ferecrznsocrecep, "DirRecep", f.gxTpr_Ferecdirrecep, "CiudadRecep", f.gxTpr_Ferecciudadrecep,
+                       "DeptoRecep", f.gxTpr_Ferecdeptorecep);
+         AV17Xml.WriteEndElement();
+         AV17Xml.WriteStartElement("Totales");
+         WriteElements("TpoMoneda", f.gxTpr_Fetottpomoneda, "MntNoGrv", f.gxTpr_Fetotmntnogrv, "MntNetoIVATasaBasica", f.gxTpr_Fetotmntnetoivatasabasica,
+                       "IVATasaBasica", f.gxTpr_Fetotivatasabasica, "MntIVATasaBasica", f.gxTpr_Fetotmntivatasabasica, "MntTotal", f.gxTpr_Fetotmnttotal,
+                       "CantLinDet", f.gxTpr_Fetotcantlindet, "MntPagar", f.gxTpr_Fetotmntpagar);
+         AV17Xml.WriteEndElement();
+         AV17Xml.WriteEndElement();
+         AV17Xml.WriteStartElement("Detalle");
          for ( int i = 1 ; i <= f.gxTpr_Detalle.Count ; i++ )
          {
             SdtFacturaElectronica_Detalle item = (SdtFacturaElectronica_Detalle)f.gxTpr_Detalle.Item(i);
-            AV17XMLWriter.WriteStartElement("Item");
-            WriteElement("NroLinDet", item.gxTpr_Detnrolindet);
-            WriteElement("IndFact", item.gxTpr_Detindfact);
-            WriteElement("NomItem", item.gxTpr_Detnomitem);
-            WriteElement("DscItem", item.gxTpr_Detdscitem);
-            WriteElement("Cantidad", item.gxTpr_Detcantidad);
-            WriteElement("UniMed", item.gxTpr_Detunimed);
-            WriteElement("PrecioUnitario", item.gxTpr_Detpreciounitario);
-            WriteElement("MontoItem", item.gxTpr_Detmontoitem);
-            AV17XMLWriter.WriteEndElement();
+            AV17Xml.WriteStartElement("Item");
+            WriteElements("NroLinDet", item.gxTpr_Detnrolindet, "IndFact", item.gxTpr_Detindfact, "NomItem", item.gxTpr_Detnomitem,
+                          "DscItem", item.gxTpr_Detdscitem, "Cantidad", item.gxTpr_Detcantidad, "UniMed", item.gxTpr_Detunimed,
+                          "PrecioUnitario", item.gxTpr_Detpreciounitario, "MontoItem", item.gxTpr_Detmontoitem);
+            AV17Xml.WriteEndElement();
          }
-         AV17XMLWriter.WriteEndElement();
+         AV17Xml.WriteEndElement();
          if ( f.gxTpr_Referencia.Count > 0 )
          {
-            AV17XMLWriter.WriteStartElement("Referencia");
+            AV17Xml.WriteStartElement("Referencia");
             for ( int i = 1 ; i <= f.gxTpr_Referencia.Count ; i++ )
             {
                SdtFacturaElectronica_Referencia referencia = (SdtFacturaElectronica_Referencia)f.gxTpr_Referencia.Item(i);
-               AV17XMLWriter.WriteStartElement("Referencia");
-               WriteElement("NroLinRef", referencia.gxTpr_Refnrolinref);
-               WriteElement("IndGlobal", referencia.gxTpr_Refindglobal);
-               WriteElement("RazonRef", referencia.gxTpr_Refrazonref);
-               AV17XMLWriter.WriteEndElement();
+               AV17Xml.WriteStartElement("Referencia");
+               WriteElements("NroLinRef", referencia.gxTpr_Refnrolinref, "IndGlobal", referencia.gxTpr_Refindglobal, "RazonRef", referencia.gxTpr_Refrazonref);
+               AV17Xml.WriteEndElement();
             }
-            AV17XMLWriter.WriteEndElement();
+            AV17Xml.WriteEndElement();
          }
-         AV17XMLWriter.WriteEndElement();
-         AV17XMLWriter.WriteEndElement();
-         AV17XMLWriter.Close();
+         AV17Xml.WriteEndElement();
+         AV17Xml.WriteEndElement();
+         AV17Xml.Close();
          return xml.ToString();
       }
 
-      protected void WriteElement( string name ,
-                                   object value )
+      // Each name is followed by its value; a date is written as yyyy-MM-dd.
+      protected void WriteElements( params object[] nameValues )
       {
-         string text = Convert.ToString(value, CultureInfo.InvariantCulture);
-         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( text)) && ( StringUtil.StrCmp(text, "0") != 0 ) )
+         for ( int i = 0 ; i < nameValues.Length ; i += 2 )
          {
-            AV17XMLWriter.WriteElementString(name, StringUtil.Trim( text));
+            object value = nameValues[i + 1];
+            string text = ( value is DateTime d ) ? ( ( d == DateTime.MinValue ) ? "" : d.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) ) : Convert.ToString(value, CultureInfo.InvariantCulture);
+            if ( ! String.IsNullOrEmpty(StringUtil.RTrim( text)) && ( StringUtil.StrCmp(text, "0") != 0 ) )
+            {
+               AV17Xml.WriteElementString((string)nameValues[i], StringUtil.Trim( text));
+            }
          }
-      }
-
-      protected string Fecha( DateTime value )
-      {
-         return ( value == DateTime.MinValue ) ? "" : value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
       }
 
       public void cleanup( )
@@ -203,7 +169,7 @@ namespace GeneXus.Programs {
 
       public override void initialize( )
       {
-         AV11FacturaElectronica = new SdtFacturaElectronica(context);
+         AV11Factura = new SdtFacturaElectronica(context);
          AV13errorMsg = "";
          AV15CertificadoThumbPrint = "";
          context.Gx_err = 0;
@@ -218,8 +184,8 @@ namespace GeneXus.Programs {
       private string AV15CertificadoThumbPrint ;
       private object AV16certificado ;
       private SdtXMLKeyInfo AV12XMLKeyInfo ;
-      private XmlWriter AV17XMLWriter ;
-      private SdtFacturaElectronica AV11FacturaElectronica ;
+      private XmlWriter AV17Xml ;
+      private SdtFacturaElectronica AV11Factura ;
    }
 
 }
