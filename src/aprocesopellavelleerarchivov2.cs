@@ -154,6 +154,9 @@ namespace GeneXus.Programs
             while ( AV51GXV2 <= AV50GXV1.ItemCount )
             {
                AV23file = ((GxFile)AV50GXV1.Item(AV51GXV2));
+               // Each file starts unregistered and without error.
+               AV43existe = false;
+               AV20error = false;
                new prcdebug(context ).execute(  "ENCUENTRA ARCHIVO") ;
                new prcdebug(context ).execute(  AV23file.GetAbsoluteName()) ;
                // If building the names fails, the error code and text are recorded and processing

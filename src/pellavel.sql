@@ -19,6 +19,12 @@ CREATE TABLE Sucursal (
   PRIMARY KEY (EmpresaId, SucursalId)
 );
 
+-- The program's parameters; PROCESAR_FILE_PELLAVEL_PATH is the inbox folder.
+CREATE TABLE Parametro (
+  ParametroNombre TEXT NOT NULL PRIMARY KEY,
+  ParametroValor TEXT NOT NULL
+);
+
 -- The company's certificates; the .pfx itself is in the user's personal certificate store.
 CREATE TABLE EmpresaCertificado (
   EmpresaId INTEGER NOT NULL REFERENCES Empresa,
