@@ -947,11 +947,21 @@ namespace GeneXus.Programs
                     Detalle.n68DETRecargoMnt, Detalle.A68DETRecargoMnt,
                     Detalle.n69DETMontoItem, Detalle.A69DETMontoItem
                 });
+                if ( (pr_default.getStatus(7) == 1) )
+                {
+                    GX_msglist.addItem("El registro ya existe");
+                    AnyError = 1;
+                }
             }
             for ( int i = 1 ; i <= gxTv_SdtFacturaElectronica_Emitelefonos.Count ; i++ )
             {
                 /* Using cursor BC000112 */
                 pr_default.execute(10, new Object[] {A1EmpresaId, A2FEFechaAlta, A3FECabId, ((SdtFacturaElectronica_EmiTelefonos)gxTv_SdtFacturaElectronica_Emitelefonos.Item(i)).gxTpr_Feemitelefono});
+                if ( (pr_default.getStatus(10) == 1) )
+                {
+                    GX_msglist.addItem("El registro ya existe");
+                    AnyError = 1;
+                }
             }
             for ( int i = 1 ; i <= gxTv_SdtFacturaElectronica_Referencia.Count ; i++ )
             {
@@ -966,6 +976,11 @@ namespace GeneXus.Programs
                     Referencia.n95REFFechaCFERef, Referencia.A95REFFechaCFERef,
                     Referencia.n96REFIndGlobal, Referencia.A96REFIndGlobal
                 });
+                if ( (pr_default.getStatus(13) == 1) )
+                {
+                    GX_msglist.addItem("El registro ya existe");
+                    AnyError = 1;
+                }
             }
         }
 

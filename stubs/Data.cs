@@ -11,7 +11,7 @@ using Microsoft.Data.Sqlite;
 
 namespace GeneXus.Data
 {
-   public enum GXType { Int16, Int32, Int64, Number, Decimal, Date, DateTime, VarChar, NVarChar, Char, LongVarChar }
+   public enum GXType { Int16, Int64, Decimal, Date, DateTime, VarChar, NVarChar }
 
    public interface IGxDataStore
    {
@@ -82,9 +82,7 @@ namespace GeneXus.Data.NTier
    {
       string getVarchar( int i );
       string getString( int i, int len );
-      string getLongVarchar( int i );
       short getShort( int i );
-      int getInt( int i );
       long getLong( int i );
       decimal getDecimal( int i );
       DateTime getGXDate( int i );
@@ -248,19 +246,9 @@ namespace GeneXus.Data.NTier
          return getVarchar(i);
       }
 
-      public string getLongVarchar( int i )
-      {
-         return getVarchar(i);
-      }
-
       public short getShort( int i )
       {
          return wasNull(i) ? (short)0 : Convert.ToInt16(Value(i), CultureInfo.InvariantCulture);
-      }
-
-      public int getInt( int i )
-      {
-         return wasNull(i) ? 0 : Convert.ToInt32(Value(i), CultureInfo.InvariantCulture);
       }
 
       public long getLong( int i )

@@ -32,12 +32,9 @@ namespace GeneXus.Http
 
 namespace GeneXus.Utils
 {
+   // The business components' type; their callers reach them through their SDTs.
    public interface IGxSilentTrn
    {
-      void Save( );
-      void Delete( );
-      bool Success( );
-      IGxCollection GetMessages( );
    }
 
    public class SdtMessages_Message

@@ -138,11 +138,6 @@ namespace GeneXus.Utils
          if ( index == 0 ) items.Add(item);
          else items.Insert(index - 1, item);
       }
-
-      public void Clear( )
-      {
-         items.Clear();
-      }
    }
 
    [AttributeUsage(AttributeTargets.Field)]

@@ -57,7 +57,7 @@ namespace PellavelTests
       }
 
       [Fact]
-      public void LoadGivesTheSavedInvoiceAndDeleteRemovesIt( )
+      public void LoadSaveAndDeleteTheSavedInvoice( )
       {
          using Db db = new Db();
          Register(Factura, "FA000123", out bool error);
@@ -70,6 +70,11 @@ namespace PellavelTests
          Assert.Equal(2, factura.gxTpr_Detalle.Count);
          Assert.Equal("Tuerca 5mm", ((SdtFacturaElectronica_Detalle)factura.gxTpr_Detalle.Item(2)).gxTpr_Detnomitem);
          Assert.Equal("2555 01 23", ((SdtFacturaElectronica_EmiTelefonos)factura.gxTpr_Emitelefonos.Item(1)).gxTpr_Feemitelefono);
+         factura.gxTpr_Ferecrznsocrecep = "Ferreteria Norte SA";
+         factura.Save();
+         Assert.True(factura.Success());
+         context.CommitDataStores("test");
+         Assert.Equal("Ferreteria Norte SA|2", db.Exec("SELECT FERECRznSocRecep || '|' || (SELECT count(*) FROM FEFacturaDetalle) FROM FEFactura"));
          factura.Delete();
          Assert.True(factura.Success());
          context.CommitDataStores("test");
