@@ -419,9 +419,7 @@ namespace GeneXus.Programs
             if ( AnyError == 0 )
             {
                 Gx_mode = "UPD";
-                Z1EmpresaId = A1EmpresaId;
-                Z2FEFechaAlta = A2FEFechaAlta;
-                Z3FECabId = A3FECabId;
+                ZM0173( 0) ;
             }
         }
 
@@ -758,10 +756,8 @@ namespace GeneXus.Programs
         {
             /* Using cursor BC00014 */
             pr_default.execute(2, Values0173( ));
-            if ( (pr_default.getStatus(2) == 1) )
+            if ( WriteFailed0173( 2, "El registro ya existe") )
             {
-                GX_msglist.addItem("El registro ya existe");
-                AnyError = 1;
                 return;
             }
             /* Using cursor BC00015 */
@@ -775,10 +771,8 @@ namespace GeneXus.Programs
         {
             /* Using cursor BC00016 */
             pr_default.execute(4, Values0173( ));
-            if ( (pr_default.getStatus(4) == 1) )
+            if ( WriteFailed0173( 4, "No se pudo grabar el registro") )
             {
-                GX_msglist.addItem("No se pudo grabar el registro");
-                AnyError = 1;
                 return;
             }
             DeleteLevels0173( ) ;
@@ -947,21 +941,13 @@ namespace GeneXus.Programs
                     Detalle.n68DETRecargoMnt, Detalle.A68DETRecargoMnt,
                     Detalle.n69DETMontoItem, Detalle.A69DETMontoItem
                 });
-                if ( (pr_default.getStatus(7) == 1) )
-                {
-                    GX_msglist.addItem("El registro ya existe");
-                    AnyError = 1;
-                }
+                WriteFailed0173( 7, "El registro ya existe") ;
             }
             for ( int i = 1 ; i <= gxTv_SdtFacturaElectronica_Emitelefonos.Count ; i++ )
             {
                 /* Using cursor BC000112 */
                 pr_default.execute(10, new Object[] {A1EmpresaId, A2FEFechaAlta, A3FECabId, ((SdtFacturaElectronica_EmiTelefonos)gxTv_SdtFacturaElectronica_Emitelefonos.Item(i)).gxTpr_Feemitelefono});
-                if ( (pr_default.getStatus(10) == 1) )
-                {
-                    GX_msglist.addItem("El registro ya existe");
-                    AnyError = 1;
-                }
+                WriteFailed0173( 10, "El registro ya existe") ;
             }
             for ( int i = 1 ; i <= gxTv_SdtFacturaElectronica_Referencia.Count ; i++ )
             {
@@ -976,12 +962,23 @@ namespace GeneXus.Programs
                     Referencia.n95REFFechaCFERef, Referencia.A95REFFechaCFERef,
                     Referencia.n96REFIndGlobal, Referencia.A96REFIndGlobal
                 });
-                if ( (pr_default.getStatus(13) == 1) )
-                {
-                    GX_msglist.addItem("El registro ya existe");
-                    AnyError = 1;
-                }
+                WriteFailed0173( 13, "El registro ya existe") ;
             }
+        }
+
+        /// <summary>
+        /// A write that breaks a constraint (status 1) is a message and an error.
+        /// </summary>
+        protected bool WriteFailed0173( int cursor ,
+                                        string message )
+        {
+            if ( (pr_default.getStatus(cursor) != 1) )
+            {
+                return false;
+            }
+            GX_msglist.addItem(message);
+            AnyError = 1;
+            return true;
         }
 
         protected void DeleteLevels0173( )

@@ -29,8 +29,9 @@ namespace GeneXus.Utils
       public static string Resolve( string basePath, string windowsPath )
       {
          string[] parts = windowsPath.Replace('\\', '/').Split('/');
-         string current = Path.IsPathRooted(parts[0] + "/") ? parts[0] + "/" : basePath;
-         foreach ( string part in parts.Skip(Path.IsPathRooted(parts[0] + "/") ? 1 : 0).Where(p => p.Length > 0) )
+         bool rooted = Path.IsPathRooted(parts[0] + "/");
+         string current = rooted ? parts[0] + "/" : basePath;
+         foreach ( string part in parts.Skip(rooted ? 1 : 0).Where(p => p.Length > 0) )
          {
             string match = Directory.Exists(current) ? Directory.EnumerateFileSystemEntries(current).Select(Path.GetFileName).FirstOrDefault(n => string.Equals(n, part, StringComparison.OrdinalIgnoreCase)) : null;
             current = Path.Combine(current, match ?? part);
