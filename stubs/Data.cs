@@ -21,7 +21,8 @@ namespace GeneXus.Data
       void Close( );
    }
 
-   // One connection with one open transaction, as the program's data store has on the server.
+   // One connection with one open transaction, as the program's data store has on the server: the
+   // transaction takes its write lock at its first write, and in WAL mode a reader holds back no commit.
    public class GxDataStore : IGxDataStore
    {
       private SqliteConnection connection;
@@ -32,7 +33,12 @@ namespace GeneXus.Data
          Config.GetValueOf("Connection-" + name + "-Datasource", out string file);
          connection = new SqliteConnection("Data Source=" + file + ";Mode=ReadWrite;Pooling=False");
          connection.Open();
-         transaction = connection.BeginTransaction();
+         using ( SqliteCommand wal = connection.CreateCommand() )
+         {
+            wal.CommandText = "PRAGMA journal_mode=WAL";
+            wal.ExecuteNonQuery();
+         }
+         transaction = connection.BeginTransaction(deferred: true);
       }
 
       public SqliteCommand CreateCommand( string sql )
@@ -46,13 +52,13 @@ namespace GeneXus.Data
       public void Commit( )
       {
          transaction.Commit();
-         transaction = connection.BeginTransaction();
+         transaction = connection.BeginTransaction(deferred: true);
       }
 
       public void Rollback( )
       {
          transaction.Rollback();
-         transaction = connection.BeginTransaction();
+         transaction = connection.BeginTransaction(deferred: true);
       }
 
       public void Close( )

@@ -85,5 +85,19 @@ namespace PellavelTests
          context.CloseConnections();
          Assert.Equal(0L, db.Exec("SELECT (SELECT count(*) FROM FEFactura) + (SELECT count(*) FROM FEFacturaDetalle) + (SELECT count(*) FROM FEFacturaEmiTelefonos)"));
       }
+
+      [Fact]
+      public void SubmittedWhileTheCallerHasReadIsRegistered( )
+      {
+         using Db db = new Db();
+         IGxContext context = new GxContext();
+         new SdtFacturaElectronica(context).Load(1, DateTime.Today, 1);
+         string text = Factura, adenda = "FA000123", errDes = "";
+         bool error = false;
+         new logicaaltadocumentopellavel(context).executeSubmit(ref text, ref adenda, ref errDes, ref error);
+         for ( int i = 0; i < 150 && (long)db.Exec("SELECT count(*) FROM FEFactura") == 0; i++ ) System.Threading.Thread.Sleep(100);
+         Assert.Equal(1L, db.Exec("SELECT count(*) FROM FEFactura"));
+         context.CloseConnections();
+      }
    }
 }
