@@ -125,7 +125,7 @@ namespace GeneXus.Programs
          new prcgetparm(context ).execute(  "PROCESAR_FILE_PELLAVEL_PATH", out  GXt_char1) ;
          AV24FILEPATH = GXt_char1;
          AV25flag = "*.txt";
-         AV33puntoFlag = ".txt";
+         AV33puntoFlag = ".TXT";
          AV41FacturacionElectronica = new SdtFacturaElectronica(context);
          AV42Sobre = new SdtSobre(context);
          AV28i = 0;
@@ -154,9 +154,10 @@ namespace GeneXus.Programs
             while ( AV51GXV2 <= AV50GXV1.ItemCount )
             {
                AV23file = ((GxFile)AV50GXV1.Item(AV51GXV2));
-               // Each file starts unregistered and without error.
+               // Each file starts unregistered, without error and without a header id.
                AV43existe = false;
                AV20error = false;
+               AV22fecabId = 0;
                new prcdebug(context ).execute(  "ENCUENTRA ARCHIVO") ;
                new prcdebug(context ).execute(  AV23file.GetAbsoluteName()) ;
                // If building the names fails, the error code and text are recorded and processing
@@ -257,13 +258,19 @@ namespace GeneXus.Programs
                   // still matches on Windows because paths there are case-insensitive.
                   AV23file.Source = AV38xmlFullFileName;
                   AV23file.Copy(AV39xmlProcesadoFullFileName);
-                  AV23file.Delete();
+                  if ( AV23file.ErrCode == 0 )
+                  {
+                     AV23file.Delete();
+                  }
                }
                else
                {
                   AV23file.Source = AV38xmlFullFileName;
                   AV23file.Copy(AV36xmlErrorFullFileName);
-                  AV23file.Delete();
+                  if ( AV23file.ErrCode == 0 )
+                  {
+                     AV23file.Delete();
+                  }
                }
                AV46encontro = true;
                AV51GXV2 = (int)(AV51GXV2+1);

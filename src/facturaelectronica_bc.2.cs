@@ -78,20 +78,17 @@ namespace GeneXus.Programs {
             A315FEQRImageName = BC000141_A315FEQRImageName[0];
             n315FEQRImageName = BC000141_n315FEQRImageName[0];
             // This derived field reads the value assigned on the line above, so the two lines must
-            // stay in this order. Moving it earlier would copy the previous record's value. Note
-            // that the QR file type is taken from the stored name column here.
-            A314FEQRImage_Filetype = A315FEQRImageName;
+            // stay in this order. Moving it earlier would copy the previous record's value.
+            A314FEQRImage_Filename = A315FEQRImageName;
             A422FEPDFType = BC000141_A422FEPDFType[0];
             n422FEPDFType = BC000141_n422FEPDFType[0];
             // Same ordering rule as the QR fields: this copies the PDF type that was just loaded.
-            // Here the type feeds the file type, the reverse of the pairing used for the QR image.
+            // Here the type feeds the file type, as it does for the QR image.
             A420FEPDF_Filetype = A422FEPDFType;
             A316FEQRImageType = BC000141_A316FEQRImageType[0];
             n316FEQRImageType = BC000141_n316FEQRImageType[0];
-            // The QR file name is taken from the stored type column, mirroring the
-            // cross-assignment two fields up. Keep these pairings as they are unless both sides
-            // are changed together.
-            A314FEQRImage_Filename = A316FEQRImageType;
+            // The QR file type is taken from the stored type column.
+            A314FEQRImage_Filetype = A316FEQRImageType;
             A421FEPDFName = BC000141_A421FEPDFName[0];
             n421FEPDFName = BC000141_n421FEPDFName[0];
             // The PDF file name comes from the stored name column, which was loaded on the line

@@ -75,13 +75,13 @@ namespace GeneXus.Programs
                 n543FEFacturaUsuarioGenera = BC000129_n543FEFacturaUsuarioGenera[0];
                 A315FEQRImageName = BC000129_A315FEQRImageName[0];
                 n315FEQRImageName = BC000129_n315FEQRImageName[0];
-                A314FEQRImage_Filetype = A315FEQRImageName;
+                A314FEQRImage_Filename = A315FEQRImageName;
                 A422FEPDFType = BC000129_A422FEPDFType[0];
                 n422FEPDFType = BC000129_n422FEPDFType[0];
                 A420FEPDF_Filetype = A422FEPDFType;
                 A316FEQRImageType = BC000129_A316FEQRImageType[0];
                 n316FEQRImageType = BC000129_n316FEQRImageType[0];
-                A314FEQRImage_Filename = A316FEQRImageType;
+                A314FEQRImage_Filetype = A316FEQRImageType;
                 A421FEPDFName = BC000129_A421FEPDFName[0];
                 n421FEPDFName = BC000129_n421FEPDFName[0];
                 A420FEPDF_Filename = A421FEPDFName;

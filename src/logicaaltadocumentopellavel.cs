@@ -204,6 +204,7 @@ namespace GeneXus.Programs {
                   AV17FacturaElectronica.gxTpr_Feemidomfiscal = A318SucursalDireccion;
                   AV17FacturaElectronica.gxTpr_Feemiciudad = A439SucursalCiudad;
                   AV17FacturaElectronica.gxTpr_Feemidepartamento = A438SucursalDepartamento;
+                  AV22FacturaElectronicaTelefonos = new SdtFacturaElectronica_EmiTelefonos(context);
                   AV22FacturaElectronicaTelefonos.gxTpr_Feemitelefono = A319SucursalTelefono;
                   AV17FacturaElectronica.gxTpr_Emitelefonos.Add(AV22FacturaElectronicaTelefonos, 0);
                   pr_default.readNext(1);
