@@ -149,11 +149,11 @@ namespace GeneXus.Programs
             objFileSystemWatcher.Dispose();
             new prcdebug(context ).execute(  "EN CICLO") ;
             AV16directory.Source = AV24FILEPATH;
-            AV51GXV2 = 1;
-            AV50GXV1 = AV16directory.GetFiles(AV25flag);
-            while ( AV51GXV2 <= AV50GXV1.ItemCount )
+            AV51fileIndex = 1;
+            AV50files = AV16directory.GetFiles(AV25flag);
+            while ( AV51fileIndex <= AV50files.ItemCount )
             {
-               AV23file = ((GxFile)AV50GXV1.Item(AV51GXV2));
+               AV23file = ((GxFile)AV50files.Item(AV51fileIndex));
                // Each file starts unregistered, without error and without a header id.
                AV43existe = false;
                AV20error = false;
@@ -273,7 +273,7 @@ namespace GeneXus.Programs
                   }
                }
                AV46encontro = true;
-               AV51GXV2 = (int)(AV51GXV2+1);
+               AV51fileIndex = (int)(AV51fileIndex+1);
             }
             // One processed batch ends the routine. A pass that finds nothing falls through to the
             // reset, the counter increment and a one-second sleep.
@@ -318,7 +318,7 @@ namespace GeneXus.Programs
          AV41FacturacionElectronica = new SdtFacturaElectronica(context);
          AV42Sobre = new SdtSobre(context);
          AV16directory = new GxDirectory(context.GetPhysicalPath());
-         AV50GXV1 = new GxFileCollection();
+         AV50files = new GxFileCollection();
          AV23file = new GxFile(context.GetPhysicalPath());
          AV26FlgFileName = "";
          AV45adenda = "";
@@ -374,7 +374,7 @@ namespace GeneXus.Programs
 
       private short AV18Errcode ;
       private short AV44S ;
-      private int AV51GXV2 ;
+      private int AV51fileIndex ;
       private long AV22fecabId ;
       private long AV28i ;
       private long A3FECabId ;
@@ -422,7 +422,7 @@ namespace GeneXus.Programs
       private long[] P007K4_A1EmpresaId ;
       private GxFile AV23file ;
       private GxDirectory AV16directory ;
-      private GxFileCollection AV50GXV1 ;
+      private GxFileCollection AV50files ;
       private SdtFacturaElectronica AV41FacturacionElectronica ;
       private SdtSobre AV42Sobre ;
    }

@@ -138,10 +138,10 @@ namespace GeneXus.Programs {
             new prcdebugfile(context ).execute(  AV30Pgmname, (string)("es ticket o factura")) ;
             AV21esNota = false;
          }
-         AV31GXV1 = 1;
-         while ( AV31GXV1 <= AV12contenido.Count )
+         AV31itemIndex = 1;
+         while ( AV31itemIndex <= AV12contenido.Count )
          {
-            AV13item = AV12contenido.GetString(AV31GXV1);
+            AV13item = AV12contenido.GetString(AV31itemIndex);
             AV14valor = StringUtil.Trim( AV13item);
             if ( StringUtil.StrCmp(AV14valor, "01") == 0 )
             {
@@ -152,7 +152,7 @@ namespace GeneXus.Programs {
                // discards the header and lines built so far, and only the last one is saved.
                AV17FacturaElectronica = new SdtFacturaElectronica(context);
                /* Execute user subroutine: 'INICIALIZO FACTURAELECTRONICA' */
-               S11306 ();
+               InicializoFacturaElectronica ();
                if ( returnInSub )
                {
                   cleanup();
@@ -247,7 +247,7 @@ namespace GeneXus.Programs {
                AV23DETNroLinDet = (short)(AV23DETNroLinDet+1);
                AV18FacturaElectronicaDetalle = new SdtFacturaElectronica_Detalle(context);
                /* Execute user subroutine: 'INICIALIZO DETALLE' */
-               S12420 ();
+               InicializoDetalle ();
                if ( returnInSub )
                {
                   cleanup();
@@ -376,7 +376,7 @@ namespace GeneXus.Programs {
                      // reason and no referenced document number or date.
                      AV24FacturaElectronicaReferencia = new SdtFacturaElectronica_Referencia(context);
                      /* Execute user subroutine: 'INICIALIZO FACTURAELEC REFERENCIA' */
-                     S13435 ();
+                     InicializoFacturaElecReferencia ();
                      if ( returnInSub )
                      {
                         cleanup();
@@ -496,7 +496,7 @@ namespace GeneXus.Programs {
                   AV17FacturaElectronica.gxTpr_Fetotmnttotal = AV17FacturaElectronica.gxTpr_Fetotmnttotal+NumberUtil.Round( NumberUtil.Val( StringUtil.StringReplace( AV14valor, ",", "."), ".")*1.22m, 2);
                }
             }
-            AV31GXV1 = (int)(AV31GXV1+1);
+            AV31itemIndex = (int)(AV31itemIndex+1);
          }
          // Error flag and text are cleared before the duplicate check, so any value passed in by
          // the caller is discarded.
@@ -558,7 +558,7 @@ namespace GeneXus.Programs {
       /// Sets every header field to null so that anything the input does not supply is saved as
       /// null rather than a default value.
       /// </summary>
-      protected void S11306( )
+      protected void InicializoFacturaElectronica( )
       {
          /* 'INICIALIZO FACTURAELECTRONICA' Routine */
          AV17FacturaElectronica.gxTv_SdtFacturaElectronica_Feiddoctipocfe_SetNull();
@@ -674,7 +674,7 @@ namespace GeneXus.Programs {
       /// Sets every detail field to null before the line's fields are read, so missing fields stay
       /// null.
       /// </summary>
-      protected void S12420( )
+      protected void InicializoDetalle( )
       {
          /* 'INICIALIZO DETALLE' Routine */
          AV18FacturaElectronicaDetalle.gxTv_SdtFacturaElectronica_Detalle_Detindfact_SetNull();
@@ -694,7 +694,7 @@ namespace GeneXus.Programs {
       /// <summary>
       /// Sets every reference field to null before the few fixed values are assigned.
       /// </summary>
-      protected void S13435( )
+      protected void InicializoFacturaElecReferencia( )
       {
          /* 'INICIALIZO FACTURAELEC REFERENCIA' Routine */
          AV24FacturaElectronicaReferencia.gxTv_SdtFacturaElectronica_Referencia_Reffechacferef_SetNull();
@@ -794,7 +794,7 @@ namespace GeneXus.Programs {
       private short A320SucursalCodDgiSuc ;
       private short A51SucursalId ;
       private short AV23DETNroLinDet ;
-      private int AV31GXV1 ;
+      private int AV31itemIndex ;
       private long A1EmpresaId ;
       private long A169EmpresaRUC ;
       private long A3FECabId ;

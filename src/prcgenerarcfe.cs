@@ -47,7 +47,7 @@ namespace GeneXus.Programs {
             {
                new getcertificadoempresa(context ).execute(  AV8EmpresaId, AV11Factura.gxTpr_Feiddocfchemis, 0, out  AV15CertificadoThumbPrint) ;
                new getcertificado(context ).execute(  AV15CertificadoThumbPrint, out  AV16certificado) ;
-               S111 ();
+               Firmar ();
             }
             catch ( Exception e )
             {
@@ -60,7 +60,7 @@ namespace GeneXus.Programs {
       }
 
       // 'FIRMAR': an enveloped signature over the whole CFE, whose KeyInfo is getkeyinfo's.
-      protected void S111( )
+      protected void Firmar( )
       {
          AV18TmstFirma = DateTimeUtil.Now( context);
          XmlDocument doc = new XmlDocument();
