@@ -125,17 +125,17 @@ namespace GeneXus.Programs {
          // boundaries are not kept. Records are recognised only by their marker tokens "01" to
          // "06".
          AV12contenido = GxRegex.Split(AV9xmlEntrada,"\\||\\n");
-         new prcdebugfile(context ).execute(  AV30Pgmname, (string)(StringUtil.Substring( AV10adenda, 1, 2))) ;
+         new prcdebugfile(context ).execute(  AV30Pgmname, StringUtil.Substring( AV10adenda, 1, 2)) ;
          // Only the first two characters of the adenda decide the document kind. "NC" means credit
          // note, and anything else means ticket or invoice.
          if ( StringUtil.StrCmp(StringUtil.Substring( AV10adenda, 1, 2), "NC") == 0 )
          {
             AV21esNota = true;
-            new prcdebugfile(context ).execute(  AV30Pgmname, (string)("es nota de credito")) ;
+            new prcdebugfile(context ).execute(  AV30Pgmname, "es nota de credito") ;
          }
          else
          {
-            new prcdebugfile(context ).execute(  AV30Pgmname, (string)("es ticket o factura")) ;
+            new prcdebugfile(context ).execute(  AV30Pgmname, "es ticket o factura") ;
             AV21esNota = false;
          }
          AV31itemIndex = 1;
@@ -145,7 +145,7 @@ namespace GeneXus.Programs {
             AV14valor = StringUtil.Trim( AV13item);
             if ( StringUtil.StrCmp(AV14valor, "01") == 0 )
             {
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Cabezal"+StringUtil.NewLine( ))) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, "Cabezal"+StringUtil.NewLine( )) ;
                AV32Posicion = 0;
                AV15posicionStr = "01";
                // Each "01" header starts a new invoice object. A later "01" in the same input
@@ -184,7 +184,7 @@ namespace GeneXus.Programs {
                   AV25EmiTelefono.gxTpr_Feemitelefono = "2555 01 23";
                   AV17FacturaElectronica.gxTpr_Emitelefonos.Add(AV25EmiTelefono, 0);
                   /* Exit For each command. Update data (if necessary), close cursors & exit. */
-                  if (true) break;
+                  break;
                }
                pr_default.close(0);
                // The branch is always the one with DGI branch code 1. Every matching row adds a
@@ -221,25 +221,25 @@ namespace GeneXus.Programs {
             }
             else if ( StringUtil.StrCmp(AV14valor, "02") == 0 )
             {
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Datos Cliente"+StringUtil.NewLine( ))) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, "Datos Cliente"+StringUtil.NewLine( )) ;
                AV32Posicion = 0;
                AV15posicionStr = "02";
             }
             else if ( StringUtil.StrCmp(AV14valor, "03") == 0 )
             {
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Datos Cliente"+StringUtil.NewLine( ))) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, "Datos Cliente"+StringUtil.NewLine( )) ;
                AV32Posicion = 0;
                AV15posicionStr = "03";
             }
             else if ( StringUtil.StrCmp(AV14valor, "04") == 0 )
             {
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)("otros 3"+StringUtil.NewLine( ))) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, "otros 3"+StringUtil.NewLine( )) ;
                AV32Posicion = 0;
                AV15posicionStr = "04";
             }
             else if ( StringUtil.StrCmp(AV14valor, "05") == 0 )
             {
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)("detalles"+StringUtil.NewLine( ))) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, "detalles"+StringUtil.NewLine( )) ;
                AV32Posicion = 0;
                AV15posicionStr = "05";
                // Line numbers restart at 0 on every "01" header and increase by one for each "05"
@@ -258,7 +258,7 @@ namespace GeneXus.Programs {
             }
             else if ( StringUtil.StrCmp(AV14valor, "06") == 0 )
             {
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)("otros 3"+StringUtil.NewLine( ))) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, "otros 3"+StringUtil.NewLine( )) ;
                AV32Posicion = 0;
                AV15posicionStr = "06";
             }
@@ -270,13 +270,13 @@ namespace GeneXus.Programs {
             {
                if ( AV32Posicion == 1 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("ID-Factura : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "ID-Factura : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                }
                else if ( AV32Posicion == 5 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Fecha Hora de Emisión : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(context.localUtil.TToC( AV19FechaHora, 8, 5, 0, 3, "/", ":", " "))) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Fecha Hora de Emisión : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, context.localUtil.TToC( AV19FechaHora, 8, 5, 0, 3, "/", ":", " ")) ;
                   // Reads the date by fixed character positions: 1-4 year, 6-7 month, 9-10 day.
                   // Characters 5 and 8 are skipped as separators, and anything after position 10
                   // is ignored. The due date is set equal to the issue date.
@@ -285,22 +285,22 @@ namespace GeneXus.Programs {
                }
                else if ( AV32Posicion == 6 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("SubTotal : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "SubTotal : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                }
                else if ( AV32Posicion == 7 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Total : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Total : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                }
                else if ( AV32Posicion == 8 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Iva :")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Iva :") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                }
                else if ( AV32Posicion == 13 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Moneda : ")) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Moneda : ") ;
                   // Currency is always UYU; the content of this field is not read.
                   AV17FacturaElectronica.gxTpr_Fetottpomoneda = "UYU";
                }
@@ -309,8 +309,8 @@ namespace GeneXus.Programs {
             {
                if ( AV32Posicion == 2 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("contado o credito : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "contado o credito : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   // The comparison is exact and case-sensitive after trimming. Only "Credito"
                   // gives payment form 2, and anything else, including empty, gives 1.
                   if ( StringUtil.StrCmp(StringUtil.Trim( AV14valor), "Credito") == 0 )
@@ -327,16 +327,16 @@ namespace GeneXus.Programs {
             {
                if ( AV32Posicion == 2 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Cli N° : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Cli N° : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                }
                else if ( AV32Posicion == 3 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("RUT o Docúmento : ")) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "RUT o Docúmento : ") ;
                   // Spaces are removed before the length tests below, so a document written with
                   // spaces is measured without them.
                   AV14valor = StringUtil.StringReplace( AV14valor, " ", "");
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   if ( ! String.IsNullOrEmpty(StringUtil.RTrim( StringUtil.Trim( AV14valor))) )
                   {
                      AV17FacturaElectronica.gxTpr_Ferecdocrecep = AV14valor;
@@ -401,8 +401,8 @@ namespace GeneXus.Programs {
                }
                else if ( AV32Posicion == 4 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Razón Social : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Razón Social : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   AV17FacturaElectronica.gxTpr_Ferecrznsocrecep = AV14valor;
                }
                else if ( AV32Posicion == 5 )
@@ -420,19 +420,19 @@ namespace GeneXus.Programs {
                }
                else if ( AV32Posicion == 6 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Calle :")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Calle :") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   AV17FacturaElectronica.gxTpr_Ferecdirrecep = AV14valor;
                }
                else if ( AV32Posicion == 7 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("telefono : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "telefono : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                }
                else if ( AV32Posicion == 9 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("ciudad : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "ciudad : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   // The city field is also used as the department.
                   AV17FacturaElectronica.gxTpr_Ferecciudadrecep = AV14valor;
                   AV17FacturaElectronica.gxTpr_Ferecdeptorecep = AV14valor;
@@ -442,31 +442,31 @@ namespace GeneXus.Programs {
             {
                if ( AV32Posicion == 2 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("ID-Linea : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "ID-Linea : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                }
                else if ( AV32Posicion == 4 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Cantidad : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Cantidad : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   // A decimal comma is turned into a point before parsing, so "2,5" becomes 2.5.
                   AV18FacturaElectronicaDetalle.gxTpr_Detcantidad = NumberUtil.Val( StringUtil.StringReplace( AV14valor, ",", "."), ".");
                   AV18FacturaElectronicaDetalle.gxTpr_Detunimed = "N/A";
                }
                else if ( AV32Posicion == 5 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("descripción Producto : : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "descripción Producto : : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   AV18FacturaElectronicaDetalle.gxTpr_Detnomitem = AV14valor;
                   AV18FacturaElectronicaDetalle.gxTpr_Detdscitem = AV14valor;
                }
                else if ( AV32Posicion == 6 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Precio Unitario : ")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Precio Unitario : ") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   AV18FacturaElectronicaDetalle.gxTpr_Detpreciounitario = NumberUtil.Val( StringUtil.StringReplace( AV14valor, ",", "."), ".");
                   // A zero unit price marks the line with indicator 5; any other price uses 3.
-                  if ( AV18FacturaElectronicaDetalle.gxTpr_Detpreciounitario == Convert.ToDecimal(0) )
+                  if ( AV18FacturaElectronicaDetalle.gxTpr_Detpreciounitario == 0 )
                   {
                      AV18FacturaElectronicaDetalle.gxTpr_Detindfact = 5;
                   }
@@ -480,8 +480,8 @@ namespace GeneXus.Programs {
                }
                else if ( AV32Posicion == 7 )
                {
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)("Total :")) ;
-                  new prcdebugfile(context ).execute(  AV30Pgmname, (string)(AV14valor)) ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, "Total :") ;
+                  new prcdebugfile(context ).execute(  AV30Pgmname, AV14valor) ;
                   // A line is attached to the invoice only when its record reaches position 7. A
                   // "05" record with fewer fields is still counted in the line number and in
                   // Fetotcantlindet but is never added.
@@ -496,7 +496,7 @@ namespace GeneXus.Programs {
                   AV17FacturaElectronica.gxTpr_Fetotmnttotal = AV17FacturaElectronica.gxTpr_Fetotmnttotal+NumberUtil.Round( NumberUtil.Val( StringUtil.StringReplace( AV14valor, ",", "."), ".")*1.22m, 2);
                }
             }
-            AV31itemIndex = (int)(AV31itemIndex+1);
+            AV31itemIndex = AV31itemIndex+1;
          }
          // Error flag and text are cleared before the duplicate check, so any value passed in by
          // the caller is discarded.
@@ -519,7 +519,7 @@ namespace GeneXus.Programs {
             AV27existe = true;
             AV8error = true;
             AV11ErrDes = "Factura con IDUnico = "+A321FEFacturaIdUnico+" ya existe";
-            new prcdebugfile(context ).execute(  AV30Pgmname, (string)("ya existe")) ;
+            new prcdebugfile(context ).execute(  AV30Pgmname, "ya existe") ;
             pr_default.readNext(2);
          }
          pr_default.close(2);
@@ -530,7 +530,7 @@ namespace GeneXus.Programs {
             AV17FacturaElectronica.Save();
             if ( AV17FacturaElectronica.Success() )
             {
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)("GRABANDO FACTURA ")) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, "GRABANDO FACTURA ") ;
                // Commits only after a successful save; a failed save rolls back instead.
                context.CommitDataStores("logicaAltaDocumentoPellavel");
                AV8error = false;
@@ -538,10 +538,10 @@ namespace GeneXus.Programs {
             }
             else
             {
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)("ERROR AL GRABAR ")) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, "ERROR AL GRABAR ") ;
                // Only the first message of the save result is logged and returned. The message
                // collection is 1-based.
-               new prcdebugfile(context ).execute(  AV30Pgmname, (string)(((SdtMessages_Message)AV17FacturaElectronica.GetMessages().Item(1)).gxTpr_Description)) ;
+               new prcdebugfile(context ).execute(  AV30Pgmname, ((SdtMessages_Message)AV17FacturaElectronica.GetMessages().Item(1)).gxTpr_Description) ;
                context.RollbackDataStores("logicaAltaDocumentoPellavel");
                AV8error = true;
                AV11ErrDes = ((SdtMessages_Message)AV17FacturaElectronica.GetMessages().Item(1)).gxTpr_Description;
@@ -735,7 +735,6 @@ namespace GeneXus.Programs {
          AV15posicionStr = "";
          AV17FacturaElectronica = new SdtFacturaElectronica(context);
          Gx_date = DateTime.MinValue;
-         scmdbuf = "";
          P007L2_A1EmpresaId = new long[1] ;
          P007L2_A169EmpresaRUC = new long[1] ;
          P007L2_A170EmpresaRazonSocial = new string[] {""} ;
@@ -782,11 +781,9 @@ namespace GeneXus.Programs {
                }
             }
          );
-         Gx_date = DateTimeUtil.Today( context);
          /* GeneXus formulas. */
          AV30Pgmname = "logicaAltaDocumentoPellavel";
          Gx_date = DateTimeUtil.Today( context);
-         AV30Pgmname = "logicaAltaDocumentoPellavel";
          context.Gx_err = 0;
       }
 
@@ -801,7 +798,6 @@ namespace GeneXus.Programs {
       private long AV16FECabId ;
       private string AV30Pgmname ;
       private string AV13item ;
-      private string scmdbuf ;
       private DateTime AV19FechaHora ;
       private DateTime Gx_date ;
       private DateTime A2FEFechaAlta ;
