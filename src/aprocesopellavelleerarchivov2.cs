@@ -117,13 +117,10 @@ namespace GeneXus.Programs
          new prcdebugfile(context ).execute(  AV49Pgmname, "prueba") ;
          AV22fecabId = 0;
          AV9FEFechaAlta = DateTime.MinValue;
-         AV22fecabId = 0;
          AV14BmpQRFileName = "";
          AV10AbsolutePath = "";
-         GXt_char1 = AV24FILEPATH;
          // The input folder comes from parameter PROCESAR_FILE_PELLAVEL_PATH.
-         new prcgetparm(context ).execute(  "PROCESAR_FILE_PELLAVEL_PATH", out  GXt_char1) ;
-         AV24FILEPATH = GXt_char1;
+         new prcgetparm(context ).execute(  "PROCESAR_FILE_PELLAVEL_PATH", out  AV24FILEPATH) ;
          AV25flag = "*.txt";
          AV33puntoFlag = ".TXT";
          AV41FacturacionElectronica = new SdtFacturaElectronica(context);
@@ -273,7 +270,7 @@ namespace GeneXus.Programs
                   }
                }
                AV46encontro = true;
-               AV51fileIndex = (int)(AV51fileIndex+1);
+               AV51fileIndex = AV51fileIndex+1;
             }
             // One processed batch ends the routine. A pass that finds nothing falls through to the
             // reset, the counter increment and a one-second sleep.
@@ -283,10 +280,9 @@ namespace GeneXus.Programs
             }
             AV22fecabId = 0;
             AV9FEFechaAlta = DateTime.MinValue;
-            AV22fecabId = 0;
             AV14BmpQRFileName = "";
             AV10AbsolutePath = "";
-            AV28i = (long)(AV28i+1);
+            AV28i = AV28i+1;
             AV44S = GXUtil.Sleep( 1);
          }
          cleanup();
@@ -329,7 +325,6 @@ namespace GeneXus.Programs
          AV39xmlProcesadoFullFileName = "";
          AV36xmlErrorFullFileName = "";
          AV19ErrDes = "";
-         scmdbuf = "";
          // These are single-element buffers that getResults fills row by row. Each group's order
          // must match the matching case in getResults.
          P007K2_A321FEFacturaIdUnico = new string[] {""} ;
@@ -367,8 +362,6 @@ namespace GeneXus.Programs
          );
          // This name tags every prcdebugfile entry.
          AV49Pgmname = "AprocesoPellavelLeerArchivoV2";
-         /* GeneXus formulas. */
-         AV49Pgmname = "AprocesoPellavelLeerArchivoV2";
          context.Gx_err = 0;
       }
 
@@ -380,7 +373,6 @@ namespace GeneXus.Programs
       private long A3FECabId ;
       private long A1EmpresaId ;
       private string AV49Pgmname ;
-      private string scmdbuf ;
       private string GXt_char1 ;
       private string GXt_char2 ;
       private DateTime AV9FEFechaAlta ;

@@ -111,10 +111,8 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         GXt_char1 = AV14CertificadoThumbPrint;
          // The 0 is passed through unchanged to getcertificadoempresa.
-         new getcertificadoempresa(context ).execute(  AV11empresaId,  AV17fecha,  0, out  GXt_char1) ;
-         AV14CertificadoThumbPrint = GXt_char1;
+         new getcertificadoempresa(context ).execute(  AV11empresaId,  AV17fecha,  0, out  AV14CertificadoThumbPrint) ;
          // A thumbprint of only trailing spaces counts as missing, because RTrim reduces it to
          // empty.
          if ( String.IsNullOrEmpty(StringUtil.RTrim( AV14CertificadoThumbPrint)) )
@@ -126,9 +124,7 @@ namespace GeneXus.Programs {
          {
             try
             {
-               GXt_SdtAnyObject2 = AV10anyobject;
-               new getcertificado(context ).execute(  AV14CertificadoThumbPrint, out  GXt_SdtAnyObject2) ;
-               AV10anyobject = GXt_SdtAnyObject2;
+               new getcertificado(context ).execute(  AV14CertificadoThumbPrint, out  AV10anyobject) ;
                AV8XMLKeyInfo = AV9CryptoUtils.keyinfo(AV10anyobject);
                // An empty issuer name is treated as a failed load even when no exception was
                // thrown.
@@ -169,16 +165,13 @@ namespace GeneXus.Programs {
       public override void initialize( )
       {
          AV14CertificadoThumbPrint = "";
-         GXt_char1 = "";
          AV10anyobject = new object();
-         GXt_SdtAnyObject2 = new object();
          AV9CryptoUtils = new SdtCryptoUtils(context);
          // Clears any error code left on a shared context before this run.
          context.Gx_err = 0;
       }
 
       long AV11empresaId ;
-      private string GXt_char1 ;
       DateTime AV17fecha ;
       private bool AV15error ;
       private string AV14CertificadoThumbPrint ;
@@ -188,7 +181,6 @@ namespace GeneXus.Programs {
       private string aP3_errorMsg ;
       private bool aP4_error ;
       private object AV10anyobject ;
-      private object GXt_SdtAnyObject2 ;
       private SdtXMLKeyInfo AV8XMLKeyInfo ;
    }
 

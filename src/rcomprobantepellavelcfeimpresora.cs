@@ -113,7 +113,7 @@ namespace GeneXus.Programs {
 
 		void executePrivate( )
 		{
-			args = new Object[] {(string)Gx_out,(long)AV3EmpresaId,(DateTime)AV4FEFechaAlta,(long)AV5FECabId,(string)AV6NomPdf} ;
+			args = new Object[] {Gx_out,AV3EmpresaId,AV4FEFechaAlta,AV5FECabId,AV6NomPdf} ;
 			// The report is resolved by type name at run time, so the name and the five-argument
 			// order must match the execute signature of that class.
 			ClassLoader.Execute("arcomprobantepellavelcfeimpresora","GeneXus.Programs.arcomprobantepellavelcfeimpresora", new Object[] {context }, "execute", args);
