@@ -121,8 +121,8 @@ namespace GeneXus.Programs
          AV10AbsolutePath = "";
          // The input folder comes from parameter PROCESAR_FILE_PELLAVEL_PATH.
          new prcgetparm(context ).execute(  "PROCESAR_FILE_PELLAVEL_PATH", out  AV24FILEPATH) ;
-         AV25flag = "*.txt";
-         AV33puntoFlag = ".TXT";
+         AV25filter = "*.txt";
+         AV33extension = ".TXT";
          AV41FacturacionElectronica = new SdtFacturaElectronica(context);
          AV42Sobre = new SdtSobre(context);
          AV28i = 0;
@@ -138,7 +138,7 @@ namespace GeneXus.Programs
             // too.
             System.IO.FileSystemWatcher objFileSystemWatcher = new System.IO.FileSystemWatcher();
             objFileSystemWatcher.Path = AV24FILEPATH;
-            objFileSystemWatcher.Filter = AV25flag;
+            objFileSystemWatcher.Filter = AV25filter;
             // .NET raises any buffer size under 4 KB to 4 KB.
             objFileSystemWatcher.InternalBufferSize = 64;
             objFileSystemWatcher.IncludeSubdirectories = false;
@@ -147,7 +147,7 @@ namespace GeneXus.Programs
             new prcdebug(context ).execute(  "EN CICLO") ;
             AV16directory.Source = AV24FILEPATH;
             AV51fileIndex = 1;
-            AV50files = AV16directory.GetFiles(AV25flag);
+            AV50files = AV16directory.GetFiles(AV25filter);
             while ( AV51fileIndex <= AV50files.ItemCount )
             {
                AV23file = ((GxFile)AV50files.Item(AV51fileIndex));
@@ -161,10 +161,10 @@ namespace GeneXus.Programs
                // of this file still continues.
                try
                {
-                  AV26FlgFileName = AV23file.GetName();
-                  AV45adenda = StringUtil.StringReplace( StringUtil.Upper( AV26FlgFileName), AV33puntoFlag, "");
-                  AV37xmlFileName = StringUtil.StringReplace( StringUtil.Upper( AV26FlgFileName), AV33puntoFlag, ".txt");
-                  AV29outFileName = StringUtil.StringReplace( StringUtil.Upper( AV26FlgFileName), AV33puntoFlag, ".OUT");
+                  AV26fileName = AV23file.GetName();
+                  AV45adenda = StringUtil.StringReplace( StringUtil.Upper( AV26fileName), AV33extension, "");
+                  AV37xmlFileName = StringUtil.StringReplace( StringUtil.Upper( AV26fileName), AV33extension, ".txt");
+                  AV29outFileName = StringUtil.StringReplace( StringUtil.Upper( AV26fileName), AV33extension, ".OUT");
                   AV38xmlFullFileName = AV24FILEPATH + "\\" + AV37xmlFileName;
                   // Every target folder (out, Procesados, Error) lives under the configured input
                   // path and is built from the upper-cased file name.
@@ -309,14 +309,14 @@ namespace GeneXus.Programs
          AV14BmpQRFileName = "";
          AV10AbsolutePath = "";
          AV24FILEPATH = "";
-         AV25flag = "";
-         AV33puntoFlag = "";
+         AV25filter = "";
+         AV33extension = "";
          AV41FacturacionElectronica = new SdtFacturaElectronica(context);
          AV42Sobre = new SdtSobre(context);
          AV16directory = new GxDirectory(context.GetPhysicalPath());
          AV50files = new GxFileCollection();
          AV23file = new GxFile(context.GetPhysicalPath());
-         AV26FlgFileName = "";
+         AV26fileName = "";
          AV45adenda = "";
          AV37xmlFileName = "";
          AV29outFileName = "";
@@ -386,9 +386,9 @@ namespace GeneXus.Programs
       private string AV14BmpQRFileName ;
       private string AV10AbsolutePath ;
       private string AV24FILEPATH ;
-      private string AV25flag ;
-      private string AV33puntoFlag ;
-      private string AV26FlgFileName ;
+      private string AV25filter ;
+      private string AV33extension ;
+      private string AV26fileName ;
       private string AV45adenda ;
       private string AV37xmlFileName ;
       private string AV29outFileName ;
